@@ -3,4 +3,4 @@
 set -eu
 cd "$(dirname "$0")"
 dotnet build All.slnx -nologo -v q
-mono build/Gallio.Echo/Gallio.Echo.exe build/Tests/Tests.dll
+mono build/Gallio.Echo/Gallio.Echo.exe build/Tests/Tests.dll build/SalesTaxProblem.AcceptanceTests/SalesTaxProblem.AcceptanceTests.dll build/AcceptanceTests/AcceptanceTests.dll
