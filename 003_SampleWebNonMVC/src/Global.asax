@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Sample.Web.NonMVC.Global" Language="C#" %>
