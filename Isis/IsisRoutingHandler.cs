@@ -38,8 +38,9 @@ namespace Isis.Handlers
                     string show = VirtualPathUtility.ToAbsolute("~/isis/application/show/");
                     foreach (string name in application.AllKeys)
                     {
+                        object value = application[name];
                         html.Append($"<tr><td><a href=\"{show}{Uri.EscapeDataString(name)}\">{Encode(name)}</a></td>");
-                        html.Append(Cells(application[name]?.GetType().FullName, application[name])).Append("</tr>");
+                        html.Append(Cells(value?.GetType().FullName, value)).Append("</tr>");
                     }
                 }
                 else if (controller == "application" && action == "show" && key != null && application[key] != null)

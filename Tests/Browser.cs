@@ -9,8 +9,8 @@ using System.Web;
 namespace Tests
 {
     /// <summary>
-    /// Talks HTTP to the running site (SITE_URL, by default serve.sh's address) with its own cookies (Mono names the forms cookie .MONOAUTH),
-    /// following no redirects, and posts back Web Forms pages.
+    /// Talks HTTP to the running site (SITE_URL, by default serve.sh's address) with its own cookies
+    /// (Mono names the forms cookie .MONOAUTH), following no redirects, and posts back Web Forms pages.
     /// </summary>
     public class Browser
     {
