@@ -49,10 +49,10 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.Creation
             TechTalk.SpecFlow.ScenarioInfo scenarioInfo = new TechTalk.SpecFlow.ScenarioInfo("Create an order", new string[] {
                         "CustomerOrderCreation"});
             this.ScenarioSetup(scenarioInfo);
-            TechTalk.SpecFlow.TestRunnerDefaultArguments.Given(testRunner, "a Customer");
-            TechTalk.SpecFlow.TestRunnerDefaultArguments.When(testRunner, "the Customers name is Test Customer");
-            TechTalk.SpecFlow.TestRunnerDefaultArguments.When(testRunner, "I create an order");
-            TechTalk.SpecFlow.TestRunnerDefaultArguments.Then(testRunner, "a new order is created");
+            testRunner.Given("a Customer");
+            testRunner.When("the Customers name is Test Customer");
+            testRunner.When("I create an order");
+            testRunner.Then("a new order is created");
             testRunner.CollectScenarioErrors();
         }
     }
