@@ -13,7 +13,7 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.Complete {
         [MbUnit.Framework.FixtureSetUpAttribute()]
         public virtual void FeatureSetup() {
             testRunner = TechTalk.SpecFlow.TestRunnerManager.GetTestRunner();
-            TechTalk.SpecFlow.FeatureInfo featureInfo = new TechTalk.SpecFlow.FeatureInfo(new System.Globalization.CultureInfo("en-US"), "Sales tax should be 10% for all goods except books food nd medical products", "When an order is completed\nAs a user\nI want to calculate the sales taxs", TechTalk.SpecFlow.GenerationTargetLanguage.CSharp, ((string[])(null)));
+            TechTalk.SpecFlow.FeatureInfo featureInfo = new TechTalk.SpecFlow.FeatureInfo(new System.Globalization.CultureInfo("en-US"), "Sales tax should be 10% for all goods except books food nd medical products", "When an order is completed\nAs a user\nI want to calculate the sales taxs", TechTalk.SpecFlow.GenerationTargetLanguage.CSharp, null);
             testRunner.OnFeatureStart(featureInfo);
         }
         
@@ -65,7 +65,7 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.Complete {
                         "Food",
                         "false",
                         "00.85"});
-            testRunner.When("I add the following products to the inprogress order", ((string)(null)), table);
+            testRunner.When("I add the following products to the inprogress order", null, table);
             testRunner.When("the order is completed");
             testRunner.Then("the sales tax should be 1.50");
             testRunner.And("the total should be 29.83");
@@ -99,7 +99,7 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.Complete {
                         "Other",
                         "true",
                         "47.50"});
-            testRunner.When("I add the following imported products to the inprogress order", ((string)(null)), table);
+            testRunner.When("I add the following imported products to the inprogress order", null, table);
             testRunner.When("the order is completed");
             testRunner.Then("the sales tax should be 7.65");
             testRunner.CollectScenarioErrors();
@@ -144,7 +144,7 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.Complete {
                         "Food",
                         "true",
                         "11.25"});
-            testRunner.When("I add the following imported products to the inprogress order", ((string)(null)), table);
+            testRunner.When("I add the following imported products to the inprogress order", null, table);
             testRunner.When("the order is completed");
             testRunner.Then("the sales tax should be 6.70");
             testRunner.CollectScenarioErrors();

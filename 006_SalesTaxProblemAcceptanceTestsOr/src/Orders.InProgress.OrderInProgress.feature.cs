@@ -18,7 +18,7 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.InProgress
         {
             testRunner = TechTalk.SpecFlow.TestRunnerManager.GetTestRunner();
             TechTalk.SpecFlow.FeatureInfo featureInfo = new TechTalk.SpecFlow.FeatureInfo(new System.Globalization.CultureInfo("en-US"), "Manage an order", "As a user\nI want to change the customer order\nI add a product\nThen an order" +
-                    " item is added to the order", GenerationTargetLanguage.CSharp, ((string[])(null)));
+                    " item is added to the order", GenerationTargetLanguage.CSharp, null);
             testRunner.OnFeatureStart(featureInfo);
         }
         
@@ -48,10 +48,10 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.InProgress
             TechTalk.SpecFlow.ScenarioInfo scenarioInfo = new TechTalk.SpecFlow.ScenarioInfo("Add single product to an order", new string[] {
                         "AddSingleProduct"});
             this.ScenarioSetup(scenarioInfo);
-            testRunner.Given("A Customer with Name Joe Smith", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
-            testRunner.Given("an order", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
-            testRunner.When("I add a product", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
-            testRunner.Then("an order item should be added", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
+            testRunner.Given("A Customer with Name Joe Smith", null, null);
+            testRunner.Given("an order", null, null);
+            testRunner.When("I add a product", null, null);
+            testRunner.Then("an order item should be added", null, null);
             testRunner.CollectScenarioErrors();
         }
         
@@ -63,8 +63,8 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.InProgress
             TechTalk.SpecFlow.ScenarioInfo scenarioInfo = new TechTalk.SpecFlow.ScenarioInfo("Add Multiple Products to an Order", new string[] {
                         "AddMultipleProducts"});
             this.ScenarioSetup(scenarioInfo);
-            testRunner.Given("A Customer with Name Joe Smith", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
-            testRunner.Given("an order", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
+            testRunner.Given("A Customer with Name Joe Smith", null, null);
+            testRunner.Given("an order", null, null);
             TechTalk.SpecFlow.Table table38 = new TechTalk.SpecFlow.Table(new string[] {
                         "Id",
                         "Name",
@@ -95,8 +95,8 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.InProgress
                         "Other",
                         "false",
                         "3.00"});
-            testRunner.When("I add the following products", ((string)(null)), table38);
-            testRunner.Then("an order item should be added", ((string)(null)), ((TechTalk.SpecFlow.Table)(null)));
+            testRunner.When("I add the following products", null, table38);
+            testRunner.Then("an order item should be added", null, null);
             testRunner.CollectScenarioErrors();
         }
     }
