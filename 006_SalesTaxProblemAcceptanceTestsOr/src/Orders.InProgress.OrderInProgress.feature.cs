@@ -65,37 +65,37 @@ namespace SalesTaxProblem.AcceptanceTests.Orders.InProgress
             this.ScenarioSetup(scenarioInfo);
             testRunner.Given("A Customer with Name Joe Smith", null, null);
             testRunner.Given("an order", null, null);
-            TechTalk.SpecFlow.Table table38 = new TechTalk.SpecFlow.Table(new string[] {
+            TechTalk.SpecFlow.Table table = new TechTalk.SpecFlow.Table(new string[] {
                         "Id",
                         "Name",
                         "ProductType",
                         "Imported",
                         "Price"});
-            table38.AddRow(new string[] {
+            table.AddRow(new string[] {
                         "1",
                         "A-Book",
                         "Book",
                         "True",
                         "33.45"});
-            table38.AddRow(new string[] {
+            table.AddRow(new string[] {
                         "2",
                         "CD",
                         "Medical",
                         "false",
                         "15.00"});
-            table38.AddRow(new string[] {
+            table.AddRow(new string[] {
                         "3",
                         "Chocolates",
                         "Food",
                         "true",
                         "5.00"});
-            table38.AddRow(new string[] {
+            table.AddRow(new string[] {
                         "4",
                         "Gym Socks",
                         "Other",
                         "false",
                         "3.00"});
-            testRunner.When("I add the following products", null, table38);
+            testRunner.When("I add the following products", null, table);
             testRunner.Then("an order item should be added", null, null);
             testRunner.CollectScenarioErrors();
         }
