@@ -44,9 +44,8 @@ namespace AcceptanceTests
         [MbUnit.Framework.CategoryAttribute("CustomerOrderCreation")]
         public virtual void CreateAnOrder()
         {
-            string[] tagsOfScenario = new string[] {
-                    "CustomerOrderCreation"};
-            ScenarioInfo scenarioInfo = new ScenarioInfo("Create an order", tagsOfScenario);
+            ScenarioInfo scenarioInfo = new ScenarioInfo("Create an order", new string[] {
+                    "CustomerOrderCreation"});
             this.ScenarioSetup(scenarioInfo);
 #line 7
  testRunner.Given("I have a Customer");
